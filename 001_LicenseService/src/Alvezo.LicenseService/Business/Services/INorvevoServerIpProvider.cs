@@ -1,0 +1,7 @@
+namespace Alvezo.LicenseService.Business.Services;
+
+public interface INorvevoServerIpProvider
+{
+    string GetIp();
+    void SetIp(string ip);
+}

@@ -1,0 +1,5 @@
+namespace Alvezo.LicenseService.Data.Services;
+public interface IMongoService
+{
+    Task ApplyMigrations(CancellationToken cancellationToken);
+}

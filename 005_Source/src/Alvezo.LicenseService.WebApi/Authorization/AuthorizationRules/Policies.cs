@@ -1,0 +1,7 @@
+namespace Alvezo.LicenseService.AuthorizationRules
+{
+    public static class Policies
+    {
+        public const string ManageLicensing = nameof(ManageLicensing);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Alvezo.LicenseService
+{
+	public class ServiceInfrastructure
+	{
+		public string SecurityProvider { get; set; } = "windowssecurestorage";
+    }
+}

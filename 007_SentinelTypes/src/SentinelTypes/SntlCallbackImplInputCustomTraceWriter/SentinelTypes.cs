@@ -1,0 +1,12 @@
+namespace Norvevo.SntlCallbackImplInputCustomTraceWriter {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum callbackInputDataCallbackType {
+        
+        customTraceWriter,
+    }
+}
