@@ -11,6 +11,9 @@ namespace Alvezo.LicenseService.Business.Models
         InvalidInstallationId = -3,
         ServerNotReady = -4,
         DatabaseUnavailable = -5,
+        LicenseRepositoryTimedOut = -6,
+        LicenseRepositoryCommunicationError = -7,
+        LicenseInfrastructureError = -8,
 
     }
 }

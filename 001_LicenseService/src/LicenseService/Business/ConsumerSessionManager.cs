@@ -86,7 +86,8 @@ namespace Alvezo.LicenseService.Business
             }
             else
             {
-                return this.TryRemove(sessionId, _correlationService.GenerateCorrelationID());
+                this.TryRemove(sessionId, _correlationService.GenerateCorrelationID());
+                return false;
             }
 
             return true;

@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using Alvezo.LicenseService.Business.Models;
-using Alvezo.License.Manager.Shared;
 
 namespace Alvezo.LicenseService.Installer;
 

@@ -2,7 +2,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using Alvezo.LicenseService.Business.Models;
-using Alvezo.LicenseService.Business.Models.Storage;
 using Alvezo.Modules.Feature.Https.HttpsCommand.CreateCertificate;
 using Alvezo.Modules.Feature.Https.Helper;
 using Alvezo.Modules;

@@ -86,7 +86,7 @@ public class SimpleFileRepository : ILicenseRepository
     public Task<PageResult<InstalledLicense>> ListAsync(Page page, CancellationToken cancellationToken)
     {
         var entities = _licenses.Values.Skip(page.Index * page.Size).Take(page.Size).ToArray();
-        return Task.FromResult(new PageResult<InstalledLicense>(page, entities, entities.Length));
+        return Task.FromResult(new PageResult<InstalledLicense>(page, entities, _licenses.Count));
     }
 
     public Task<InstalledLicense> GetAsync(Guid id, CancellationToken cancellationToken)

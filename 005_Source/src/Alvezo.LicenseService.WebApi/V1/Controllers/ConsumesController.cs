@@ -80,7 +80,7 @@ namespace Alvezo.LicenseService.Controllers.V1
         }
 
         [HttpDelete("{sessionId}")]
-        [SwaggerResponse((int)HttpStatusCode.OK,             "The deletion was successful",                                                                         Type: null    )]
+        [SwaggerResponse((int)HttpStatusCode.OK,             "The deletion was successful",                                                                         type: null    )]
         [SwaggerOperation(
             Summary = "Free licenses",
             OperationId = "FreeLicense"

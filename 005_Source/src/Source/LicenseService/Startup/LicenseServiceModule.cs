@@ -15,6 +15,7 @@ using Alvezo.LicenseService.Infrastructure.Messaging;
 using Alvezo.Shared.Modules.Feature.Validation;
 using Alvezo.Shared.Modules.Interfaces;
 using MediatR;
+using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
@@ -36,7 +37,7 @@ namespace Alvezo.LicenseService
             _provider = provider;
         }
 
-        private async Task StartInstallationIdProvider(IServiceProvider services)
+        private async Task StartInstallationIdProvider(IServiceProvider services, CancellationToken token)
         {
             try
             {
@@ -48,6 +49,8 @@ namespace Alvezo.LicenseService
                 await installationIdProvider.FetchEncodedInstallationIdAsync(); 
                
                 await installationConnectorService.StartAsync(new CancellationToken());
+                await installationConnectorService.WaitForAnyConnections(token);
+                await norvevoConnectorService.InstallLicenseFromDBAsync(token);
             }
             catch (Exception e)
             {
@@ -57,7 +60,7 @@ namespace Alvezo.LicenseService
         }
         public async Task MainAsync(CancellationToken token = default)
         {
-            await StartInstallationIdProvider(_provider);
+            await StartInstallationIdProvider(_provider, token);
         }
       
         public static void InitializeModule(IModuleInitialization init)
@@ -76,7 +79,7 @@ namespace Alvezo.LicenseService
             });
             init.ConfigureServices((config) =>
             {
-            
+                config.Endpoints.MapGrpcService<ConsumptionRefreshGrpcService>();
             });
         }
 
@@ -102,6 +105,8 @@ namespace Alvezo.LicenseService
             services.Configure<VaultOptions>(configuration.GetSection("Vault"));
             services.Configure<InstallationIdOptions>(configuration);
             services.Configure<MongoOptions>(configuration.GetSection("Mongo"));
+            services.Configure<ConsumerSessionServerOptions>(configuration.GetSection("ConsumerSessionServer"));
+            services.Configure<TcpSystemIDProviderOptions>(configuration.GetSection("TcpSystemIDProvider"));
         }
 
         private static void RegisterErrorHandling(IServiceCollection services)
@@ -131,6 +136,7 @@ namespace Alvezo.LicenseService
             services.AddSingleton<IInstallationIdProvider, InstallationIdProvider>();
 
             services.AddSingleton<IConsumerSessionManager, ConsumerSessionManager>();
+            services.AddSingleton<IMongoDatabaseProvider, MongoDatabaseProvider>();
             services.AddSingleton<IMongoService, MongoService>();
             services.AddHostedService((provider) => (ConsumerSessionManager)provider.GetService<IConsumerSessionManager>());
             services.AddDataProtection();

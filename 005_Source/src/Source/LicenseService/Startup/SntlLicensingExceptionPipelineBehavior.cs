@@ -3,7 +3,7 @@ using Alvezo.LicenseService.Business.Models;
 using Alvezo.LicenseService.Common;
 using Alvezo.LicenseService.ErrorHandling.Models;
 using Alvezo.Shared.Modules.Feature.Validation;
-using Norvevo.StatusInfoResponse;
+using Norvevo.LastStatusInfoResponse;
 
 using System.Net;
 

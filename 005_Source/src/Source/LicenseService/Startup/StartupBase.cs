@@ -1,6 +1,5 @@
 using Alvezo.LicenseService.Infrastructure.Authentication;
 using Alvezo.LicenseService.Infrastructure.Messaging;
-using Alvezo.Shared.Modules.Extension.Health;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;

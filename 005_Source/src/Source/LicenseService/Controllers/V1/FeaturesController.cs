@@ -7,7 +7,6 @@ using Alvezo.LicenseService.Business.Models;
 using Alvezo.LicenseService.Business.Services;
 using Alvezo.LicenseService.Controllers;
 using Alvezo.LicenseService.ErrorHandling.Models;
-using Alvezo.Shared.Modules.Extension.OpenApi;
 using Alvezo.Shared.Modules.Feature.Validation;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
@@ -53,7 +52,7 @@ namespace LicenseService.Controllers.V1
             int i = 0;
             while (true)
             {
-                var feature = _norvevoConnectorService.GetFeature(fIdx: i);
+                var feature = _norvevoConnectorService.GetFeature(featureIdx: i);
                 if (feature == null)
                 {
                     break;
@@ -85,7 +84,7 @@ namespace LicenseService.Controllers.V1
         {
           
                 
-                    var feature = _norvevoConnectorService.GetFeature(fIdx: featureIndex, withAttributes: true);
+                    var feature = _norvevoConnectorService.GetFeature(featureIdx: featureIndex, notFoundException: true);
               
             return Task.FromResult(_mapper.Map<FeatureInfo>(feature));
         }

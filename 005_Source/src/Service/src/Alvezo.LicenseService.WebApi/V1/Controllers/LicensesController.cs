@@ -182,7 +182,7 @@ namespace Alvezo.LicenseService.Controllers.V1
         }
 
         [HttpDelete()]
-        [SwaggerResponse((int)HttpStatusCode.OK,                 "The deletion was successful",               Type: null   )]
+        [SwaggerResponse((int)HttpStatusCode.OK,                 "The deletion was successful",               type: null   )]
         [SwaggerResponse((int)HttpStatusCode.InternalServerError,"Returns error model of the internal error", typeof(LicensingErrorModel))]
         [SwaggerOperation(
             Summary = "Delete all licenses",
@@ -197,7 +197,7 @@ namespace Alvezo.LicenseService.Controllers.V1
         }
 
         [HttpDelete("Values")]
-        [SwaggerResponse((int)HttpStatusCode.OK,                 "The deletion was successful",               Type: null   )]
+        [SwaggerResponse((int)HttpStatusCode.OK,                 "The deletion was successful",               type: null   )]
         [SwaggerResponse((int)HttpStatusCode.InternalServerError,"Returns error model of the internal error", typeof(LicensingErrorModel))]
         [SwaggerOperation(
             Summary = "Delete licenses",
@@ -214,7 +214,7 @@ namespace Alvezo.LicenseService.Controllers.V1
         }
 
         [HttpDelete("File")]
-        [SwaggerResponse((int)HttpStatusCode.OK,                 "The deletion was successful",               Type: null   )]
+        [SwaggerResponse((int)HttpStatusCode.OK,                 "The deletion was successful",               type: null   )]
         [SwaggerResponse((int)HttpStatusCode.InternalServerError,"Returns error model of the internal error", typeof(LicensingErrorModel))]
         [SwaggerOperation(
             Summary = "Delete licenses from file",

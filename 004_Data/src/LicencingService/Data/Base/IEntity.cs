@@ -1,0 +1,6 @@
+namespace Alvezo.Base;
+
+public interface IEntity<TIdentity>
+{
+    TIdentity ID { get; }
+}

@@ -1,0 +1,6 @@
+namespace Alvezo.Base.Models;
+
+public interface IMutableEntity<TIdentity> : IEntity<TIdentity>
+{
+    new TIdentity ID { get; set; }
+}
