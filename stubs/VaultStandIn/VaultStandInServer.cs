@@ -15,13 +15,19 @@ public static class VaultStandInServer
 
     public static WebApplication Create(string[] args)
     {
-        var app = WebApplication.CreateBuilder(args).Build();
+        // Only the command line configures it (--urls, --Token), not the settings files of the folder it runs in.
+        var builder = WebApplication.CreateBuilder(args);
+        builder.Configuration.Sources.Clear();
+        builder.Configuration.AddCommandLine(args);
+        var app = builder.Build();
         var token = app.Configuration["Token"] ?? throw new InvalidOperationException("Start with --Token <token>");
         var secrets = new ConcurrentDictionary<string, Secret>();
 
         app.Use(async (context, next) =>
         {
-            if (context.Request.Headers["X-Vault-Token"] != token)
+            // Vault takes the token in its own header or as a bearer token, as VaultSharp sends it.
+            var presented = context.Request.Headers["X-Vault-Token"].FirstOrDefault() ?? context.Request.Headers.Authorization.FirstOrDefault()?.Replace("Bearer ", "");
+            if (presented != token)
             {
                 await Results.Json(new { errors = new[] { "permission denied" } }, statusCode: StatusCodes.Status403Forbidden).ExecuteAsync(context);
                 return;
@@ -35,8 +41,10 @@ public static class VaultStandInServer
                 ? Results.Json(Response(new { data = secret.Data, metadata = Metadata(secret) }))
                 : Results.Json(new { errors = Array.Empty<string>() }, statusCode: StatusCodes.Status404NotFound));
 
-        app.MapMethods("/v1/{mount}/data/{**path}", new[] { "POST", "PUT" }, (string mount, string path, WriteRequest request) =>
+        app.MapMethods("/v1/{mount}/data/{**path}", new[] { "POST", "PUT" }, async (string mount, string path, HttpRequest http) =>
         {
+            // Read whatever the content type says: VaultSharp sends its JSON as text/plain.
+            var request = await JsonSerializer.DeserializeAsync<WriteRequest>(http.Body, new JsonSerializerOptions(JsonSerializerDefaults.Web));
             var secret = secrets.AddOrUpdate($"{mount}/{path}",
                 _ => new Secret(request.Data, 1, DateTimeOffset.UtcNow),
                 (_, previous) => new Secret(request.Data, previous.Version + 1, DateTimeOffset.UtcNow));
