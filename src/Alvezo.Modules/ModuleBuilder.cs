@@ -61,7 +61,6 @@ public class ModuleBuilder
             options.DefaultApiVersion = ApiVersionParser.Default.Parse(_productVersionInfo.DefaultApiVersion.Value);
             options.AssumeDefaultVersionWhenUnspecified = true;
         }).AddMvc();
-        builder.Services.AddEndpointsApiExplorer();
         builder.Services.AddSwaggerGen(options =>
         {
             options.SwaggerDoc("v1", new OpenApiInfo
@@ -71,7 +70,6 @@ public class ModuleBuilder
                 Description = _productVersionInfo.AppDescription.Value
             });
             options.EnableAnnotations();
-            options.CustomSchemaIds(type => type.FullName);
         });
 
         foreach (var (assembly, register) in _registrations)
