@@ -9,6 +9,8 @@ namespace SecurityProvider.Vault
     /// </summary>
     public class VaultSecurityProvider : ISecurityProvider
     {
+        private const string MountPoint = "secret";
+
         private readonly IVaultClient _vaultClient;
 
         public VaultSecurityProvider(IVaultClient vaultClient)
@@ -18,7 +20,7 @@ namespace SecurityProvider.Vault
 
         public async Task<IDictionary<string, object>> ReadSecretAsync(string path)
         {
-            var secret = await _vaultClient.V1.Secrets.KeyValue.V2.ReadSecretAsync(path);
+            var secret = await _vaultClient.V1.Secrets.KeyValue.V2.ReadSecretAsync(path, mountPoint: MountPoint);
             return secret.Data.Data.ToDictionary(pair => pair.Key, pair => pair.Value is JsonElement { ValueKind: JsonValueKind.String } value
                 ? value.GetString()
                 : pair.Value);
@@ -26,7 +28,7 @@ namespace SecurityProvider.Vault
 
         public async Task WriteSecretAsync(string path, IDictionary<string, object> data)
         {
-            await _vaultClient.V1.Secrets.KeyValue.V2.WriteSecretAsync(path, data);
+            await _vaultClient.V1.Secrets.KeyValue.V2.WriteSecretAsync(path, data, mountPoint: MountPoint);
         }
     }
 }

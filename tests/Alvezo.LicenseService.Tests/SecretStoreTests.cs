@@ -1,3 +1,4 @@
+using System.Net.Http.Json;
 using Alvezo.LicenseService.Business.Models;
 using Alvezo.LicenseService.Business.Services;
 using Microsoft.Extensions.DependencyInjection;
@@ -14,10 +15,10 @@ namespace Alvezo.LicenseService.Tests;
 /// </summary>
 public class SecretStoreTests
 {
-    private static async Task AssertInstallationIdFromStoreAsync(ServiceProvider services)
+    private static async Task AssertInstallationIdFromStoreAsync(ServiceProvider services, Func<string, Task> store)
     {
         var encoded = InstallationInformation.Fake("from-the-store");
-        await services.GetRequiredService<ISecurityProvider>().WriteSecretAsync("Alvezo.Identification", new Dictionary<string, object> { ["identification"] = encoded });
+        await store(encoded);
 
         var provider = services.GetRequiredService<IInstallationIdProvider>();
         await provider.FetchEncodedInstallationIdAsync();
@@ -32,7 +33,8 @@ public class SecretStoreTests
         using var services = LicenseManagerProcess.ModuleServices();
 
         Assert.IsType<WindowsSecurityProvider>(services.GetRequiredService<ISecurityProvider>());
-        await AssertInstallationIdFromStoreAsync(services);
+        await AssertInstallationIdFromStoreAsync(services, encoded =>
+            services.GetRequiredService<ISecurityProvider>().WriteSecretAsync("Alvezo.Identification", new Dictionary<string, object> { ["identification"] = encoded }));
     }
 
     [Fact]
@@ -49,7 +51,17 @@ public class SecretStoreTests
 
         using var services = LicenseManagerProcess.ModuleServices(settings: Settings("test-token"));
         Assert.IsType<VaultSecurityProvider>(services.GetRequiredService<ISecurityProvider>());
-        await AssertInstallationIdFromStoreAsync(services);
+        // Stored as the README shows, at secret/Alvezo.Identification through Vault's own HTTP API.
+        await AssertInstallationIdFromStoreAsync(services, async encoded =>
+        {
+            using var http = new HttpClient();
+            using var request = new HttpRequestMessage(HttpMethod.Post, $"{vault.Urls.Single()}/v1/secret/data/Alvezo.Identification")
+            {
+                Content = JsonContent.Create(new { data = new { identification = encoded } })
+            };
+            request.Headers.Add("X-Vault-Token", "test-token");
+            (await http.SendAsync(request)).EnsureSuccessStatusCode();
+        });
 
         using var intruder = LicenseManagerProcess.ModuleServices(settings: Settings("other-token"));
         await Assert.ThrowsAnyAsync<Exception>(() => intruder.GetRequiredService<IInstallationIdProvider>().FetchEncodedInstallationIdAsync());
