@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.Routing;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Logging;
 using Microsoft.OpenApi;
 
 namespace Alvezo.Modules;
@@ -99,7 +100,8 @@ public class ModuleBuilder
         foreach (var mainEntryType in _mainEntries)
         {
             var mainEntry = (IMainEntry)ActivatorUtilities.CreateInstance(app.Services, mainEntryType);
-            _ = Task.Run(() => mainEntry.MainAsync(app.Lifetime.ApplicationStopping));
+            _ = Task.Run(() => mainEntry.MainAsync(app.Lifetime.ApplicationStopping))
+                .ContinueWith(task => app.Logger.LogError(task.Exception, $"{mainEntryType.Name}.MainAsync failed"), TaskContinuationOptions.OnlyOnFaulted);
         }
 
         await app.WaitForShutdownAsync();

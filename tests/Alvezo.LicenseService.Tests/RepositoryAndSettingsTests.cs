@@ -26,6 +26,31 @@ public class RepositoryAndSettingsTests
     }
 
     [Fact]
+    public async Task LicencesAddedAtOnceAreAllStored()
+    {
+        var services = LicenseManagerProcess.ModuleServices();
+        var repository = services.GetRequiredService<ILicenseRepository>();
+
+        await Task.WhenAll(Enumerable.Range(0, 32).Select(i =>
+            Task.Run(() => repository.AddAsync(new InstalledLicense { ID = Guid.NewGuid(), Value = $"L{i}" }, default))));
+
+        var reloaded = await ActivatorUtilities.CreateInstance<SimpleFileRepository>(services).ListAsync();
+        Assert.Equal(32, reloaded.Count());
+    }
+
+    [Fact]
+    public async Task UnreadableStoreIsKeptAside()
+    {
+        var services = LicenseManagerProcess.ModuleServices();
+        var store = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "license_store.txt");
+        File.WriteAllText(store, "{ not a licence store");
+
+        await services.GetRequiredService<ILicenseRepository>().RemoveAllAsync(default);
+
+        Assert.Equal("{ not a licence store", File.ReadAllText(store + ".bak"));
+    }
+
+    [Fact]
     public void AppSettingsWriterAddsANestedKeyAndSavesIt()
     {
         var file = Path.Combine(TestEnvironment.NewConfigFolder(), "appsettings.json");

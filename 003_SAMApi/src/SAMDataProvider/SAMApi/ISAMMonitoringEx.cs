@@ -12,6 +12,42 @@ namespace SAMApi
     {
         [PreserveSig]
         [return: MarshalAs(UnmanagedType.U1)]
+        new bool Connect([MarshalAs(UnmanagedType.U1)]out bool ConnectionResult, [In, MarshalAs(UnmanagedType.LPWStr)]string IPAddress, int Timeout);
+
+        [PreserveSig]
+        [return: MarshalAs(UnmanagedType.U1)]
+        new bool ConnectAsync([In, MarshalAs(UnmanagedType.LPWStr)]string IPAddress);
+
+        [PreserveSig]
+        new void Disconnect();
+
+        [PreserveSig]
+        [return: MarshalAs(UnmanagedType.U1)]
+        new bool SetCallback([MarshalAs(UnmanagedType.Interface)]ISAMConnectionCallback CallbackObject);
+
+        [PreserveSig]
+        [return: MarshalAs(UnmanagedType.U1)]
+        new bool SetConnectParams(SAM.TClientType ClientType, int WaitForLicenceTimeout, Guid ResourceHostGUID);
+
+        [PreserveSig]
+        [return: MarshalAs(UnmanagedType.U1)]
+        new bool IsConnected();
+
+        [PreserveSig]
+        [return: MarshalAs(UnmanagedType.U1)]
+        new bool DemoModeActive(
+            ref Guid ServerSystemGUID);
+
+        [PreserveSig]
+        [return: MarshalAs(UnmanagedType.U1)]
+        new bool IsLicenced(out TApplicationLicenceStatus ApplicationLicenceStatus);
+
+        [PreserveSig]
+        [return: MarshalAs(UnmanagedType.U1)]
+        new bool GetVersionInfo([MarshalAs(UnmanagedType.BStr)]out string SAMVersion);
+
+        [PreserveSig]
+        [return: MarshalAs(UnmanagedType.U1)]
         new bool ConnectEx(
             [MarshalAs(UnmanagedType.U1)]out bool ConnectionResult,
             [In, MarshalAs(UnmanagedType.LPWStr)]string IPAddress,

@@ -135,7 +135,7 @@ public class AppSettingsWriter : IAppSettingsWriter
                 var nextNode = jsonObj[key];
                 if(nextNode == null)
                     return false;
-                SetValueRecursively(nextKey, nextNode, value);
+                return SetValueRecursively(nextKey, nextNode, value);
             }
             else
                 jsonObj[key] = JsonValue.Create(value);
@@ -149,7 +149,7 @@ public class AppSettingsWriter : IAppSettingsWriter
     }
     private static string? GetValueRecursively(string key,JsonNode jNode)
     {
-        var json = jNode.AsObject();
+        var json = jNode as JsonObject;
         try
         {
             var sectionPathKey = key.Split(new[] { ':' }, 2);
@@ -166,24 +166,25 @@ public class AppSettingsWriter : IAppSettingsWriter
         }
         catch (Exception)
         {
-            return "null";
+            return null;
         }
     }
 
     [return: MarshalAs(UnmanagedType.BStr)]
     public string GetValue([MarshalAs(UnmanagedType.BStr)] string key,[MarshalAs(UnmanagedType.BStr)] string? json=null)
     {
+        var jNode = _jsonObj;
         if (!String.IsNullOrEmpty(json))
         {
             var n = JsonNode.Parse(json);
             if (n == null)
                 return String.Empty;
-            _jsonObj = n;
-            if(_jsonObj == null)
+            jNode = n;
+            if(jNode == null)
                 return String.Empty;
             
         }
-        return GetValueRecursively(key, _jsonObj) ?? String.Empty;
+        return GetValueRecursively(key, jNode) ?? String.Empty;
     }
 }
 

@@ -58,6 +58,7 @@ public class InstallerHelper
                 ValidateInstallationId(ref installId);
                 _logger.LogInformation("generate certificates for "+installId);
                 GenerateServiceCertificates(installId);
+                return true;
             }
             if (args[0].Equals("-s"))
             {
@@ -218,6 +219,7 @@ public class InstallerHelper
         }
         else
         {
+            issuer = CaCert.Subject;
             _logger.LogInformation("CA certificate found: "+CaCert.Issuer+":"+CaCert.Thumbprint);
         }
         var config2 =

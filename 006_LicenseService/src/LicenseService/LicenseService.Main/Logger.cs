@@ -44,7 +44,7 @@ public class UserLogger : ILogger
         Exception? exception,
         Func<TState, Exception?, string> formatter)
     {
-        var date = DateTimeOffset.Now.ToString("hh:mm:ss,fff");
+        var date = DateTimeOffset.Now.ToString("HH:mm:ss,fff");
         var text = formatter(state,exception);
         if(_writeConsole)
         {

@@ -10,6 +10,7 @@ public class SimpleFileRepository : ILicenseRepository
     private readonly ILogger<SimpleFileRepository> _logger;
     private readonly string _configFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "license_store.txt");
     private ConcurrentDictionary<Guid, InstalledLicense> _licenses = new();
+    private readonly object _saveLock = new();
 
     public SimpleFileRepository(ILogger<SimpleFileRepository> logger)
     {
@@ -22,23 +23,27 @@ public class SimpleFileRepository : ILicenseRepository
             }
             catch (Exception e)
             {
-                logger.LogError($"{e}:{_configFile} found, but can not be read");
+                logger.LogError($"{e}:{_configFile} found, but can not be read; kept as {_configFile}.bak");
+                File.Move(_configFile, _configFile + ".bak", true);
             }
         }
 
         _logger = logger ?? throw new ArgumentNullException(nameof(logger));
     }
 
-    private async void SaveList()
+    private void SaveList()
     {
-        if (_licenses is not null && _licenses.Count > 0)
+        lock (_saveLock)
         {
-            using FileStream createStream = File.Create(_configFile);
-            await JsonSerializer.SerializeAsync(createStream, _licenses);
-        }
-        else
-        {
-            File.Delete(_configFile);
+            if (_licenses is not null && _licenses.Count > 0)
+            {
+                using FileStream createStream = File.Create(_configFile);
+                JsonSerializer.Serialize(createStream, _licenses);
+            }
+            else
+            {
+                File.Delete(_configFile);
+            }
         }
     }
 

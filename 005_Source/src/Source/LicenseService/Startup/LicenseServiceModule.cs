@@ -171,7 +171,7 @@ namespace Alvezo.LicenseService
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
 
-                Diagnostics.EventLog eventlog = new Diagnostics.EventLog();
+                using Diagnostics.EventLog eventlog = new Diagnostics.EventLog();
                 eventlog.Source = "GLicenseService";
                 eventlog.Source = "Alvezo License Manager";
 

@@ -201,7 +201,7 @@ namespace Alvezo.LicenseService.Controllers.V1
         [SwaggerResponse((int)HttpStatusCode.InternalServerError,"Returns error model of the internal error", typeof(LicensingErrorModel))]
         [SwaggerOperation(
             Summary = "Delete licenses",
-            OperationId = "DeleteLicenses"
+            OperationId = "DeleteLicenseValues"
         )]
         public async Task Delete([FromBody] string[] pcCommuterLicenseStrings, CancellationToken cancellationToken)
         {
@@ -218,7 +218,7 @@ namespace Alvezo.LicenseService.Controllers.V1
         [SwaggerResponse((int)HttpStatusCode.InternalServerError,"Returns error model of the internal error", typeof(LicensingErrorModel))]
         [SwaggerOperation(
             Summary = "Delete licenses from file",
-            OperationId = "DeleteLicenses"
+            OperationId = "DeleteLicenseFile"
         )]
         public async Task Delete(IFormFile filesData, CancellationToken cancellationToken)
         {
