@@ -25,6 +25,6 @@ namespace Alvezo.LicenseService.Business.Services
         /// </summary>
         /// <param name="key">The vault entry key.</param>
         /// <param name="value">The value.</param>
-        Task WriteVaultAync(string key, string value);
+        Task WriteVaultAsync(string key, string value);
     }
 }

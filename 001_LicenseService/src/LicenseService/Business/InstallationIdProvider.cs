@@ -103,12 +103,12 @@ namespace Alvezo.LicenseService.Business
             }
         }
         
-        public async Task WriteVaultAync(string key, string value)
+        public async Task WriteVaultAsync(string key, string value)
         {
-            var dict_data = new System.Collections.Generic.Dictionary<string, object> {
+            var data = new System.Collections.Generic.Dictionary<string, object> {
                 { key, value },
             };
-            await (_vaultClient?.WriteSecretAsync(VaultPath, dict_data) ?? Task.CompletedTask);
+            await (_vaultClient?.WriteSecretAsync(VaultPath, data) ?? Task.CompletedTask);
         }
 
         public string GetInstallationId()
@@ -116,12 +116,12 @@ namespace Alvezo.LicenseService.Business
             return InstallationInformation.Decode(_encodedInstallationId);
         }
 
-        public static SystemInformation CreateInstallationId(string instalationId, bool store = true)
+        public static SystemInformation CreateInstallationId(string installationId, bool store = true)
         {
             var systemInfo = new SystemInformation()
             {
-                InstallationId = instalationId,
-                EncodedInstallationId = InstallationInformation.Fake(instalationId)
+                InstallationId = installationId,
+                EncodedInstallationId = InstallationInformation.Fake(installationId)
             };
 
             if (store)

@@ -43,7 +43,7 @@ public class AppSettingsWriter : IAppSettingsWriter
     private JsonNode? _jsonObj=JsonValue.Create(0);
     private  string _loadedFile=string.Empty;
 
-    private static String IchSachJetztNichWasDasMacht(String code)
+    private static String RemoveComments(String code)
     {
         Regex commentPattern = new Regex(@"(@(?:""[^""]*"")+|""(?:[^""\n\\]+|\\.)*""|'(?:[^'\n\\]+|\\.)*')|//.*|/\*(?s:.*?)\*/",RegexOptions.Compiled);
         String noComments = commentPattern.Replace(code, "$1");

@@ -63,7 +63,7 @@ public class InstallerHelper
             if (args[0].Equals("-s"))
             {
                 _logger.LogInformation("Generating ssl certificate for:'" + installId + "'");
-                GenerateSllCertificate();
+                GenerateSslCertificate();
                 return true;
             }
             if (args[0].Equals("-d"))
@@ -72,8 +72,8 @@ public class InstallerHelper
                 var yesOrNo = 'Y';
                 if (yesOrNo == 'Y')
                 {
-                    var c = DeleteCertificates(installId);
-                    _logger.LogInformation($"{c} certificates deleted");
+                    var deleted = DeleteCertificates(installId);
+                    _logger.LogInformation($"{deleted} certificates deleted");
                 }
                 else
                 {
@@ -83,8 +83,8 @@ public class InstallerHelper
             }
             if (args[0].Equals("-dc"))
             {
-                var c2 = DeleteCertificates(installId,true);
-                _logger.LogInformation($"{c2} certificates can be deleted");
+                var deletable = DeleteCertificates(installId,true);
+                _logger.LogInformation($"{deletable} certificates can be deleted");
                 return true;
             }
         }
@@ -122,7 +122,7 @@ public class InstallerHelper
     {
         ValidateInstallationId(ref installationId);
         StoreInstallationId(installationId);
-        GenerateSllCertificate();
+        GenerateSslCertificate();
         GenerateServiceCertificates(installationId);
         return true;
     }
@@ -177,7 +177,7 @@ public class InstallerHelper
         return FindFirst( issuer,  location,  storename) != null;
     }
 
-    public void GenerateSllCertificate(string? installationId=null)
+    public void GenerateSslCertificate(string? installationId=null)
     {
         var httpsConfig = HttpsDefaultConfigLoader.GetHttpsSslCertificateConfigFromAppsettings();
         if (String.IsNullOrEmpty(installationId))
@@ -222,21 +222,21 @@ public class InstallerHelper
             issuer = CaCert.Subject;
             _logger.LogInformation("CA certificate found: "+CaCert.Issuer+":"+CaCert.Thumbprint);
         }
-        var config2 =
+        var clientConfig =
             new CertificateHelper.CertConfig(new CertificateHelper.CertificateProperties()
             {
                 CertificateType = CertificateHelper.CertificateRequestBuilder.CertificateTypes.Client
             }, new CertificateHelper.SslCertificateCreateConfig(installationId));
 
-        var clientCerticate = CertificateBuilder.CreateFrom(CaCert, config2, String.Empty);
-      _logger.LogInformation("Client certificate generated: "+clientCerticate.Issuer+":"+clientCerticate.Thumbprint);
-        var appSettingsWrite = new AppSettingsWriter();
-        appSettingsWrite.LoadJson(Path.GetFullPath("appsettings.json"));
-        appSettingsWrite.AddOrUpdate("HttpsCertificateAuthentication:Certificate:Subject",issuer);
-        appSettingsWrite.AddOrUpdate("HttpsCertificateAuthentication:Certificate:Thumbprint",CaCert.Thumbprint);
-        appSettingsWrite.Save();
+        var clientCertificate = CertificateBuilder.CreateFrom(CaCert, clientConfig, String.Empty);
+      _logger.LogInformation("Client certificate generated: "+clientCertificate.Issuer+":"+clientCertificate.Thumbprint);
+        var appSettingsWriter = new AppSettingsWriter();
+        appSettingsWriter.LoadJson(Path.GetFullPath("appsettings.json"));
+        appSettingsWriter.AddOrUpdate("HttpsCertificateAuthentication:Certificate:Subject",issuer);
+        appSettingsWriter.AddOrUpdate("HttpsCertificateAuthentication:Certificate:Thumbprint",CaCert.Thumbprint);
+        appSettingsWriter.Save();
 
-        var crt = clientCerticate.Export(X509ContentType.Cert);
+        var crt = clientCertificate.Export(X509ContentType.Cert);
         var clientCrt = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory),"Geutebrück License Manager Client Certificates");
         Directory.CreateDirectory(clientCrt);
  

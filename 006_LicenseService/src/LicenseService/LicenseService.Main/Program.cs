@@ -25,17 +25,17 @@ internal class Program
         {
             var isService = WindowsServiceHelpers.IsWindowsService();
             logger.LogInformation($"Starting {"Alvezo License Manager"} {Assembly.GetExecutingAssembly().GetName().Version?.ToString()} service:{isService} PID:{Environment.ProcessId} args:{string.Join(",",args)}");
-            var ih = new InstallerHelper(logger);
-            if (ih.Handle(args))
+            var installerHelper = new InstallerHelper(logger);
+            if (installerHelper.Handle(args))
                 return 1;
-            var androidSemanticAssemblyName = Assembly.GetExecutingAssembly().GetName();
+            var assemblyName = Assembly.GetExecutingAssembly().GetName();
             var productVersionInfo = new ProductVersionInfo(
-                new ProductName(androidSemanticAssemblyName.Name ?? "Geutebrück.LicenseManager"),
-                new ProductVersion(androidSemanticAssemblyName.Version?.ToString() ?? "whatever"),
+                new ProductName(assemblyName.Name ?? "Geutebrück.LicenseManager"),
+                new ProductVersion(assemblyName.Version?.ToString() ?? "whatever"),
                 new DefaultApiVersion("1.0"),
                 new AppDescription("Alvezo License Manager"));
 
-            var v = ModuleBuilder.CreateDefaultWeb(productVersionInfo)
+            var moduleBuilder = ModuleBuilder.CreateDefaultWeb(productVersionInfo)
                 .AddModule<FeatureSystemService>()
                 .AddModule<FeatureHttps>()
                 .AddModule<Alvezo.UiNuget.Feature.Modules.FeatureUiNuget>()
@@ -45,7 +45,7 @@ internal class Program
                 {
                     s.AppBuilder.ApplicationServices.GetRequiredService<ILoggerFactory>().AddProvider(new TraceLoggerProvider(false));
                 }, PriorityModuleRegisterConfig.Late);
-            await v.Run();
+            await moduleBuilder.Run();
         }
         catch (Exception e)
         {

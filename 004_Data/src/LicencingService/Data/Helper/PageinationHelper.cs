@@ -6,7 +6,7 @@ public static class PaginationHelper<TEntity>
 {
     private const int _pageSize = 256;
 
-    public static async Task<List<TEntity>> ListEntitiesAsync(Func<Page, CancellationToken, Task<PageResult<TEntity>>> fListAsync, CancellationToken cancellationToken)
+    public static async Task<List<TEntity>> ListEntitiesAsync(Func<Page, CancellationToken, Task<PageResult<TEntity>>> listAsync, CancellationToken cancellationToken)
     {
         List<TEntity> entities = new List<TEntity>();
         int pageIndex = 0;
@@ -15,7 +15,7 @@ public static class PaginationHelper<TEntity>
         do
         {
             Page page = new Page(_pageSize, pageIndex);
-            PageResult<TEntity> result = await fListAsync(page, cancellationToken);
+            PageResult<TEntity> result = await listAsync(page, cancellationToken);
             pageItems = result.PageItems;
             entities.AddRange(pageItems);
             pageIndex = pageIndex + 1;

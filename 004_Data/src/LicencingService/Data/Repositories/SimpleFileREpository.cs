@@ -75,8 +75,8 @@ public class SimpleFileRepository : ILicenseRepository
 
     public Task RemoveByValueAsync(string value, CancellationToken cancellationToken)
     {
-        var x = _licenses.FirstOrDefault(x => x.Value.Value == value);
-        if (_licenses.TryRemove(x.Key, out _))
+        var entry = _licenses.FirstOrDefault(x => x.Value.Value == value);
+        if (_licenses.TryRemove(entry.Key, out _))
         {
             SaveList();
         }

@@ -24,8 +24,8 @@ public class MongoService : IMongoService
 
         var filter = Builders<BsonDocument>.Filter.Empty;
 
-        using var cousor = await collection.FindAsync(filter, null, cancellationToken);
-        var documents = (await cousor.ToListAsync(cancellationToken)).Where(document => document["_id"].IsObjectId).ToList();
+        using var cursor = await collection.FindAsync(filter, null, cancellationToken);
+        var documents = (await cursor.ToListAsync(cancellationToken)).Where(document => document["_id"].IsObjectId).ToList();
 
         if (documents.Count > 0)
         {

@@ -42,14 +42,14 @@ namespace Alvezo.LicenseService
             try
             {
                 var installationIdProvider = services.GetRequiredService<IInstallationIdProvider>();
-                var installationConnectorService = services.GetRequiredService<ITcpSystemIDProvider>();
+                var tcpSystemIDProvider = services.GetRequiredService<ITcpSystemIDProvider>();
                 var norvevoConnectorService = services.GetRequiredService<INorvevoConnectorService>();
 
                
                 await installationIdProvider.FetchEncodedInstallationIdAsync(); 
                
-                await installationConnectorService.StartAsync(new CancellationToken());
-                await installationConnectorService.WaitForAnyConnections(token);
+                await tcpSystemIDProvider.StartAsync(new CancellationToken());
+                await tcpSystemIDProvider.WaitForAnyConnections(token);
                 await norvevoConnectorService.InstallLicenseFromDBAsync(token);
             }
             catch (Exception e)

@@ -289,7 +289,7 @@ namespace Alvezo.LicenseService.Controllers.V1
             Summary = "DEBUG: decode license",
             OperationId = "DecodeLicense"
         )]
-        public Norvevo.LicgenParseResponse.license DecodeLisense([FromQuery] string license)
+        public Norvevo.LicgenParseResponse.license DecodeLicense([FromQuery] string license)
         {
             return _norvevoConnectorService.DecodeLicense(license);
         }
@@ -301,7 +301,7 @@ namespace Alvezo.LicenseService.Controllers.V1
             Summary = "DEBUG: decode license from file",
             OperationId = "DecodeLicenseFile"
         )]
-        public List<Norvevo.LicgenParseResponse.license> DecodeLisenceFile(IFormFile filesData, CancellationToken cancellationToken)
+        public List<Norvevo.LicgenParseResponse.license> DecodeLicenseFile(IFormFile filesData, CancellationToken cancellationToken)
         {
             ValidateFormFile(filesData);
 
