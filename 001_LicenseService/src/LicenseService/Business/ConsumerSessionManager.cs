@@ -67,11 +67,10 @@ namespace Alvezo.LicenseService.Business
                 return false;
             }
 
-            var updatedSession = consumerSession;
             var success = true;
             try
             {
-                updatedSession.SetLastRefreshToNow();
+                consumerSession.SetLastRefreshToNow();
             }
             catch (Exception)
             {
@@ -80,7 +79,7 @@ namespace Alvezo.LicenseService.Business
 
             if (success)
             {
-                _consumerSessions.TryUpdate(sessionId, updatedSession, comparisonValue: consumerSession);
+                _consumerSessions.TryUpdate(sessionId, consumerSession, comparisonValue: consumerSession);
 
                 OnSessionRefreshed(new ConsumerSessionEventArgs(sessionId, consumerSession.ConsumedFeature, consumerSession.ConsumerInfo, _correlationService.GenerateCorrelationID()));
             }

@@ -46,8 +46,7 @@ public class AppSettingsWriter : IAppSettingsWriter
     private static String RemoveComments(String code)
     {
         Regex commentPattern = new Regex(@"(@(?:""[^""]*"")+|""(?:[^""\n\\]+|\\.)*""|'(?:[^'\n\\]+|\\.)*')|//.*|/\*(?s:.*?)\*/",RegexOptions.Compiled);
-        String noComments = commentPattern.Replace(code, "$1");
-        return noComments;
+        return commentPattern.Replace(code, "$1");
     }
     public bool LoadJson(string filePath)
     {
@@ -161,8 +160,7 @@ public class AppSettingsWriter : IAppSettingsWriter
                 return null;
             if (sectionPathKey.Length > 1)
                 return GetValueRecursively(sectionPathKey[1],data);
-            var data2 = data.AsValue();
-            return data2.ToString();
+            return data.AsValue().ToString();
         }
         catch (Exception)
         {
@@ -176,10 +174,7 @@ public class AppSettingsWriter : IAppSettingsWriter
         var jNode = _jsonObj;
         if (!String.IsNullOrEmpty(json))
         {
-            var n = JsonNode.Parse(json);
-            if (n == null)
-                return String.Empty;
-            jNode = n;
+            jNode = JsonNode.Parse(json);
             if(jNode == null)
                 return String.Empty;
             

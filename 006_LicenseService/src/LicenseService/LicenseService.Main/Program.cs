@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.Reflection;
 using Alvezo.LicenseService.Console;
+using Alvezo.LicenseService.Data;
 using Alvezo.LicenseService.Installer;
 using Alvezo.Modules;
 using Alvezo.Modules.Enumerations;
@@ -24,7 +25,7 @@ internal class Program
         try
         {
             var isService = WindowsServiceHelpers.IsWindowsService();
-            logger.LogInformation($"Starting {"Alvezo License Manager"} {Assembly.GetExecutingAssembly().GetName().Version?.ToString()} service:{isService} PID:{Environment.ProcessId} args:{string.Join(",",args)}");
+            logger.LogInformation($"Starting {ApiConstants.ServiceName} {Assembly.GetExecutingAssembly().GetName().Version?.ToString()} service:{isService} PID:{Environment.ProcessId} args:{string.Join(",",args)}");
             var installerHelper = new InstallerHelper(logger);
             if (installerHelper.Handle(args))
                 return 1;

@@ -172,7 +172,6 @@ namespace Alvezo.LicenseService
             {
 
                 using Diagnostics.EventLog eventlog = new Diagnostics.EventLog();
-                eventlog.Source = "GLicenseService";
                 eventlog.Source = "Alvezo License Manager";
 
 

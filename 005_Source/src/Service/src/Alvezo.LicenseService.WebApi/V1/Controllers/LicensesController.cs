@@ -109,7 +109,7 @@ namespace Alvezo.LicenseService.Controllers.V1
 
             await _norvevoConnectorService.InstallLicenseAsync(pcCommuterLicenseStrings, user.UserId, correlationId, cancellationToken);
 
-            if (_gCoreLicenseService.FilterSmartLicense(pcCommuterLicenseStrings).Any(it => true))
+            if (_gCoreLicenseService.FilterSmartLicense(pcCommuterLicenseStrings).Any())
                 _gCoreLicenseService.NotifyNewLicencesInstalled();
             return Ok(pcCommuterLicenseStrings.Length);
         }
@@ -261,8 +261,7 @@ namespace Alvezo.LicenseService.Controllers.V1
                 licenseLines = licenseReader.ReadToEnd();
             }
             licenseLines = licenseLines.Replace("\r","");
-            var licenseStrings = licenseLines.Split('\n');
-            return licenseStrings;
+            return licenseLines.Split('\n');
         }
 
         private async Task<string> ReadRevocationStringsFromFile(IFormFile filesData)
@@ -271,9 +270,7 @@ namespace Alvezo.LicenseService.Controllers.V1
             using(var ms = new MemoryStream())
             {
                 await filesData.CopyToAsync(ms);
-                var fileBytes = ms.ToArray();
-                var fileString = Convert.ToBase64String(fileBytes);
-                return fileString; 
+                return Convert.ToBase64String(ms.ToArray());
             }
 
         }
