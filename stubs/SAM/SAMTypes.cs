@@ -1,4 +1,4 @@
-// Stand-ins for the G-Core SDK types of the SAM namespace that 003_SAMApi compiles against. G-Core's SAM server is a
+// Stand-ins for the G-Core SDK types of the SAM namespace that SAMApi compiles against. G-Core's SAM server is a
 // Windows COM server, and its SDK is not to be had here. Only the members GCoreLicenseService uses; the rest of each
 // type belongs to the SDK. On Linux .NET cannot marshal COM interfaces, so the SAM server is never reached here.
 namespace SAM
